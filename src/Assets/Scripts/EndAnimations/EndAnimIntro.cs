@@ -1,0 +1,103 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using System.Net; //для WebClient
+using System.Text.RegularExpressions; //подключаем регулярные выражения, чтобы выборать из полученного текста подстроку
+
+public class EndAnimIntro : MonoBehaviour
+{
+
+    private string country = string.Empty; //наша итоговая страна
+
+    private void Start()
+    {
+        //Если первый запуск - устанавливаем указанные настройки
+        if (PlayerPrefs.GetInt("StarGo") != 2)
+        {
+            PlayerPrefs.SetInt("StarGo", 0);
+        }
+
+		if(PlayerPrefs.GetInt("GDPR_KEY") == 1)
+		{
+			PlayerPrefs.SetInt("MyBanner", 1);
+		}
+    }
+
+    IEnumerator CountryCode()
+    {
+        string url_1 = "http://ip-api.com/json/?callback=yourfunction";
+        string url_2 = "http://www.geoplugin.net/xml.gp";
+        string otvet_1 = string.Empty; //тут у нас будет полная строка, из которой надо взять только код страны
+        string otvet_2 = string.Empty; //тут у нас будет полная строка, из которой надо взять только код страны
+        yield return null;
+        //Запрашиваем страну у первого сервиса
+        try
+        {
+            using (var client = new WebClient()) //описываем клиента              
+            {
+                string kuk = client.DownloadString(url_1);
+                otvet_1 = kuk;
+            }
+            country = Regex.Match(otvet_1, "(?<=\"countryCode\":\")(.*)(?=\",\"isp\":)").ToString(); //выполним регулярное выражение, чтобы из строки взять код страны
+        }
+
+        //Если первый сервис недоступен - берем страну со второго веб-клиента
+        catch
+        {
+            try
+            {
+                using (var client = new WebClient()) //описываем клиента              
+                {
+                    string kuk = client.DownloadString(url_2);
+                    otvet_2 = kuk;
+                }
+                country = Regex.Match(otvet_2, "(?<=<geoplugin_countryCode>)(.*)(?=</geoplugin_countryCode>)").ToString();
+            }
+
+            //Если страну не удалось получить ни у одного сервиса
+            catch
+            {
+                country = "error";
+            }
+        }
+
+        //Если возникли ошибки при получении страны - ничего не меняем
+        if (country == "error")
+        {
+        }
+        //Если Узнали страну
+        else
+        {
+            //Если страна в Евросоюзе - согласие будет запрошено позже
+            if (country == "AT" || country == "AUT" || country == "BE" || country == "BEL" || country == "BG" || country == "BGR" || country == "HR" || country == "HRV"
+                || country == "CY" || country == "CYP" || country == "CZ" || country == "CZE" || country == "DK" || country == "DNK" || country == "EE" || country == "EST"
+                || country == "FI" || country == "FIN" || country == "FR" || country == "FRA" || country == "DE" || country == "DEU" || country == "GR" || country == "GRC"
+                || country == "HU" || country == "HUN" || country == "IS" || country == "ISL" || country == "IE" || country == "IRL" || country == "IT" || country == "ITA"
+                || country == "LV" || country == "LVA" || country == "LI" || country == "LIE" || country == "LT" || country == "LTU" || country == "LU" || country == "LUX"
+                || country == "MT" || country == "MLT" || country == "NL" || country == "NLD" || country == "NO" || country == "NOR" || country == "PL" || country == "POL"
+                || country == "PT" || country == "PRT" || country == "RO" || country == "ROU" || country == "SK" || country == "SVK" || country == "SI" || country == "SVN"
+                || country == "ES" || country == "ESP" || country == "SE" || country == "SWE" || country == "CH" || country == "CHE" || country == "GB" || country == "GBR")
+            {
+            }
+            else
+            {
+				//Не в ЕС: запоминаем, чтобы не запрашивать GDPR и не проверять страну, включаем баннер
+				PlayerPrefs.SetInt("GDPR_KEY", 1);
+				PlayerPrefs.SetInt("MyBanner", 1);
+            }
+        }
+
+		if (PlayerPrefs.GetInt("GDPR_KEY") == 1)
+		{
+			PlayerPrefs.SetInt("MyBanner", 1);
+		}
+
+		Application.LoadLevel("menu");
+    }
+
+    public void EndAnim()
+    {
+        StartCoroutine(CountryCode());
+    }
+}

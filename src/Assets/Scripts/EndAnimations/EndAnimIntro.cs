@@ -17,6 +17,8 @@ public class EndAnimIntro : MonoBehaviour
         {
             PlayerPrefs.SetInt("StarGo", 0);
         }
+        if (!PlayerPrefs.HasKey("Music")) PlayerPrefs.SetString("Music", "On");
+        if (!PlayerPrefs.HasKey("level")) PlayerPrefs.SetInt("level", 1);
 
 		if(PlayerPrefs.GetInt("GDPR_KEY") == 1)
 		{

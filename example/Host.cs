@@ -125,10 +125,10 @@ namespace OneLevelExample
 		}
 
 		/// <summary>An active object by name, or by the end of its path (Parent/Child).</summary>
-		public static GameObject Find(string path)
+		public static GameObject Find(string path, bool active = true)
 		{
 			string[] parts = path.Split('/');
-			return Engine.Live.Where(o => o.activeInHierarchy).FirstOrDefault(o =>
+			return Engine.Live.Where(o => o.activeInHierarchy || !active).FirstOrDefault(o =>
 			{
 				Transform t = o.transform;
 				for (int i = parts.Length - 1; i >= 0; i--, t = t.parent)
@@ -180,7 +180,7 @@ namespace OneLevelExample
 
 		void Show(string name)
 		{
-			GameObject o = Find(name) ?? Engine.Live.FirstOrDefault(g => g.name == name);
+			GameObject o = Find(name) ?? Find(name, false);
 			if (o == null) { print("nothing named " + name); return; }
 			Transform t = o.transform;
 			string state = o.name + (o.activeInHierarchy ? "" : " (hidden)") + " at " + t.position + " scale " + t.localScale;
@@ -198,13 +198,16 @@ namespace OneLevelExample
 		// what changed on the screen: dialogs opened or closed, texts shown, keys taken, time stopped
 		void Report()
 		{
+			HashSet<string> seen = new HashSet<string>();
 			foreach (GameObject o in Engine.Live)
 			{
 				string path = Path(o);
-				if (o.name.StartsWith("Canvas") || o.name == "Pause" || o.name == "MyBanner" || o.name.StartsWith("Key") || o.name == "Flash")
+				seen.Add(path);
+				bool copy = o.name.EndsWith("(Clone)");
+				if (copy || o.name.StartsWith("Canvas") || o.name == "Pause" || o.name == "MyBanner" || (o.name.StartsWith("Key") || o.name == "Flash") && o.GetComponent<SpriteRenderer>() != null)
 				{
 					bool visible = o.activeInHierarchy && (o.GetComponent<SpriteRenderer>()?.enabled ?? true);
-					if (shown.TryGetValue(path, out bool was) && was != visible) print((visible ? "shown " : "hidden ") + path);
+					if (shown.TryGetValue(path, out bool was) ? was != visible : copy) print((visible ? "shown " : "hidden ") + path);
 					shown[path] = visible;
 				}
 				if (o.name == "Player" && o.transform.position != playerAt) print("Player at " + (playerAt = o.transform.position));
@@ -215,6 +218,7 @@ namespace OneLevelExample
 					print("  " + path + ": " + text.Replace("\n", " "));
 				}
 			}
+			foreach (string gone in shown.Keys.Where(p => shown[p] && !seen.Contains(p)).ToList()) { print("removed " + gone); shown.Remove(gone); }
 			if (Time.timeScale != timeScale) print((timeScale = Time.timeScale) == 0 ? "time stopped" : "time runs");
 		}
 

@@ -18,6 +18,7 @@ namespace OneLevelExample
 		readonly Dictionary<string, bool> shown = new Dictionary<string, bool>();
 		float timeScale = 1;
 		Vector3 playerAt;
+		bool loaded;
 
 		public Host(Action<string> print) { this.print = print; }
 
@@ -39,12 +40,15 @@ namespace OneLevelExample
 		void Say(string text)
 		{
 			print(text);
-			if (text.StartsWith("scene ")) { texts.Clear(); shown.Clear(); }
+			if (text.StartsWith("scene ")) { texts.Clear(); shown.Clear(); loaded = true; }
 		}
 
+		// a frame; after a scene load one more, so that the new scene starts
 		void Frame()
 		{
+			loaded = false;
 			Engine.Frame(FrameTime);
+			if (loaded) Engine.Frame(FrameTime);
 			Report();
 		}
 
@@ -207,7 +211,7 @@ namespace OneLevelExample
 				if (copy || o.name.StartsWith("Canvas") || o.name == "Pause" || o.name == "MyBanner" || (o.name.StartsWith("Key") || o.name == "Flash") && o.GetComponent<SpriteRenderer>() != null)
 				{
 					bool visible = o.activeInHierarchy && (o.GetComponent<SpriteRenderer>()?.enabled ?? true);
-					if (shown.TryGetValue(path, out bool was) ? was != visible : copy) print((visible ? "shown " : "hidden ") + path);
+					if (shown.TryGetValue(path, out bool was) ? was != visible : copy || visible && o.GetComponent<SpriteRenderer>() == null) print((visible ? "shown " : "hidden ") + path);
 					shown[path] = visible;
 				}
 				if (o.name == "Player" && o.transform.position != playerAt) print("Player at " + (playerAt = o.transform.position));

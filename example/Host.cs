@@ -57,7 +57,8 @@ namespace OneLevelExample
 			string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0) return;
 			string name = words.Length > 1 ? words[1] : "";
-			switch (words[0])
+			int needed = words[0] switch { "drag" or "push" => 4, "touch" or "tilt" => 3, "prefs" => 1, _ => 2 };
+			switch (words.Length < needed ? "" : words[0])
 			{
 				case "click":
 					Button button = Find(name)?.GetComponent<Button>();
@@ -80,7 +81,7 @@ namespace OneLevelExample
 					Engine.Send(touched, "OnMouseDrag");
 					break;
 				case "touch":
-					Meet(name, words.Length > 2 ? words[2] : "", 0);
+					Meet(name, words[2], 0);
 					break;
 				case "push":
 					Meet(name, words[2], Number(words[3]));
@@ -118,7 +119,7 @@ namespace OneLevelExample
 			Frame();
 		}
 
-		static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
+		static float Number(string text) => float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out float n) ? n : 0;
 
 		// the screen point under a point of the world, for the main camera
 		static Vector3 Screen(float x, float y)

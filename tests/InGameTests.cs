@@ -28,6 +28,9 @@ namespace OneLevelTests
 		[Fact]
 		public void EscapeDoesNothingWhileADialogIsOpen()
 		{
+			new Play().Level(1).Do("click ButtonHelp", "key escape");
+			Assert.False(Play.Active("Pause"));
+
 			Play star = new Play().Level(15).Do("wait 2.5");
 			Assert.True(Play.Active("CanvasStar"));
 			star.Do("key escape");

@@ -118,7 +118,7 @@ namespace UnityEngine
 	}
 
 	[Flags]
-	public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezeRotation = 4, FreezeAll = 7 }
+	public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezeRotation = 4 }
 
 	public class Rigidbody2D : Component
 	{
@@ -151,7 +151,7 @@ namespace UnityEngine
 		public int height { get; protected set; }
 	}
 
-	public enum TextureFormat { RGB24, RGBA32 }
+	public enum TextureFormat { RGB24 }
 
 	public class Texture2D : Texture
 	{

@@ -9,7 +9,6 @@ namespace UnityEngine
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 		public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
 		public static Vector2 operator *(Vector2 a, float d) => new Vector2(a.x * d, a.y * d);
-		public static Vector2 operator /(Vector2 a, float d) => new Vector2(a.x / d, a.y / d);
 		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
 		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
 		public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2})", x, y);
@@ -67,14 +66,11 @@ namespace UnityEngine
 		public static float Sqrt(float f) => (float)System.Math.Sqrt(f);
 		public static float Sign(float f) => f >= 0f ? 1f : -1f;
 		public static float Max(float a, float b) => a > b ? a : b;
-		public static float Min(float a, float b) => a < b ? a : b;
-		public static float Abs(float f) => System.Math.Abs(f);
 	}
 
 	public static class Random
 	{
 		static readonly System.Random random = new System.Random();
-		public static float Range(float min, float max) => min + (float)random.NextDouble() * (max - min);
 		public static Vector2 insideUnitCircle
 		{
 			get

@@ -9,7 +9,6 @@ namespace UnityEngine
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		public readonly byte[] bytes = new byte[0];
-		public string error;
 
 		public WWW(string url)
 		{
@@ -19,7 +18,7 @@ namespace UnityEngine
 			}
 			catch (Exception e) when (e is HttpRequestException || e is System.Threading.Tasks.TaskCanceledException || e is InvalidOperationException)
 			{
-				error = e.Message;
+				// no answer: empty text, as in Unity
 			}
 		}
 

@@ -23,10 +23,7 @@ namespace UnityEngine.Events
 
 namespace UnityEngine.UI
 {
-	public class Graphic : Behaviour
-	{
-		public Color color = Color.white;
-	}
+	public class Graphic : Behaviour { }
 
 	public class Text : Graphic
 	{

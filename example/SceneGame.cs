@@ -130,8 +130,8 @@ namespace OneLevelExample
 			joystick.Button_Jump = Pointer("Button_Jump", joystickCanvas.transform, true, controller.Jump);
 			joystick.Button_Gravity = Pointer("Button_Gravity", joystickCanvas.transform, false, controller.Gravity);
 			joystick.Button_Jumpsss = Pointer("Button_Jumpsss", joystickCanvas.transform, false, controller.Jumpsss);
-			joystick.Button_LeftRun = Pointer("Button_LeftRun", joystickCanvas.transform, false, controller.LeftRun);
-			joystick.Button_RightRun = Pointer("Button_RightRun", joystickCanvas.transform, false, controller.RightRun);
+			joystick.Button_LeftRun = Pointer("Button_LeftRun", joystickCanvas.transform, false, controller.LeftRun, controller.MoveUp);
+			joystick.Button_RightRun = Pointer("Button_RightRun", joystickCanvas.transform, false, controller.RightRun, controller.MoveUp);
 			joystick.Button_JumpRunStop = Pointer("Button_JumpRunStop", joystickCanvas.transform, false, controller.JumpRunStop);
 			joystick.Button_Left.gameObject.At(-800, -400);
 			joystick.Button_Right.gameObject.At(-550, -400);

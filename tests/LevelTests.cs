@@ -72,6 +72,25 @@ namespace OneLevelTests
 		}
 
 		[Fact]
+		public void JumpsFollowTheLevelsRules()
+		{
+			new Play().Level(35).Do("down Button_Jump", "touch Player Floor", "down Button_Jump", "touch Player Floor", "down Button_Jump");
+			Assert.Equal(10f, Play.Find("Player").GetComponent<Rigidbody2D>().velocity.y, 3);
+
+			new Play().Level(14).Do("down Button_Right", "down Button_JumpRunStop", "up Button_Right", "wait 0.1");
+			Assert.Equal(0f, Play.Find("Player").GetComponent<Rigidbody2D>().velocity.y);
+
+			new Play().Level(11).Do("down Button_RightRun", "up Button_RightRun", "wait 0.1");
+			Assert.True(Play.Find("Player").GetComponent<Rigidbody2D>().velocity.x > 0);
+
+			new Play().Level(33).Do("down Button_Gravity");
+			Assert.Equal(-1f, Play.Find("Player").GetComponent<Rigidbody2D>().gravityScale);
+
+			new Play().Level(44).Do("touch Player Floor");
+			Assert.Equal(-1f, Play.Find("Player").GetComponent<Rigidbody2D>().gravityScale);
+		}
+
+		[Fact]
 		public void SecondLevelSwapsTheArrows()
 		{
 			new Play().Level(2);

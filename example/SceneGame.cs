@@ -229,16 +229,13 @@ namespace OneLevelExample
 			ImageChain(Click("Restart", cells.transform, menu.OnRestart).gameObject, 1);
 			Button music = Click("Music", cells.transform, menu.MusicOnOff);
 			ImageChain(music.gameObject, 1);
-			Button share = Click("Share", pause.transform);
-			ButtonsShare sharing = share.gameObject.With<ButtonsShare>();
-			share.onClick.AddListener(sharing.ButtonShare);
+			ButtonsShare sharing = Click<ButtonsShare>("Share", pause.transform, s => s.ButtonShare);
 			(sharing.MenuPause, sharing.Point, sharing.PauseBackGround, sharing.Door) = (pause, pause, pauseBackGround, ls.Door);
 			(menu.Pause, menu.Joystick, menu.ButtonMusic, menu.PauseAnimat, menu.PauseBackGround, menu.Door) = (pause, joystickCanvas, music, pauseAnimator, pauseBackGround, ls.Door);
 			(menu.MusicOn, menu.MusicOff) = (new Sprite("MusicOn"), new Sprite("MusicOff"));
 			pauseAnimator.AddEnd("PauseNew", false, menu.PauseAnimEnd);
 
-			ButtonPause button = Click("ButtonPause", joystickCanvas.transform).gameObject.With<ButtonPause>();
-			button.GetComponent<Button>().onClick.AddListener(button.EnablePauseMenu);
+			ButtonPause button = Click<ButtonPause>("ButtonPause", joystickCanvas.transform, b => b.EnablePauseMenu);
 			(button.Pause, button.Joystick, button.WallRight, button.WallLeft, button.PauseAnimat, button.PauseBackGround) = (pause, joystickCanvas, ls.WallRight, ls.WallLeft, pauseAnimator, pauseBackGround);
 			(button.Key, button.CanvasHelper, button.CanvasAnswer, button.CanvasStar, button.CanvasMail) = (ls.Key, helper, answer, d.CanvasStar, d.CanvasMail);
 			button.CanvasGDPR = Ui("CanvasGDPR", canvas.transform, false);

@@ -61,6 +61,15 @@ namespace OneLevelExample
 			return button;
 		}
 
+		// a button whose own script answers its click
+		static T Click<T>(string name, Transform parent, System.Func<T, UnityAction> onClick) where T : Component
+		{
+			Button button = Click(name, parent);
+			T script = button.gameObject.AddComponent<T>();
+			button.onClick.AddListener(onClick(script));
+			return script;
+		}
+
 		static Button Pointer(string name, Transform parent, bool active, UnityAction down, UnityAction up = null)
 		{
 			Button button = Click(name, parent);
@@ -130,20 +139,12 @@ namespace OneLevelExample
 			d.StarUpText = Label("StarUpText", d.CanvasStar.transform);
 			d.StarText = Label("StarText", d.CanvasStar.transform);
 			Transform stars = Ui("Stars", d.CanvasStar.transform).transform;
-			ButtonStars[] silver = Enumerable.Range(1, 5).Select(i => Click(i.ToString(), stars).gameObject.With<ButtonStars>()).ToArray();
+			ButtonStars[] silver = Enumerable.Range(1, 5).Select(i => Click<ButtonStars>(i.ToString(), stars, s => s.ClickStar)).ToArray();
 			Button[] gold = Enumerable.Range(1, 5).Select(i => { Button b = Click("Gold_" + i, stars); b.gameObject.SetActive(false); return b; }).ToArray();
-			foreach (ButtonStars star in silver)
-			{
-				star.StarsGold = gold;
-				star.GetComponent<Button>().onClick.AddListener(star.ClickStar);
-			}
-			Button rate = Click("Rate", d.CanvasStar.transform);
-			rate.onClick.AddListener(rate.gameObject.With<ButtonGP>().Click);
-			d.RateText = Label("RateText", rate.transform);
-			Button no = Click("No", d.CanvasStar.transform);
-			ButtonStarNo starNo = no.gameObject.With<ButtonStarNo>();
-			no.onClick.AddListener(starNo.StartingOpenCanvasForStar);
-			d.RateNoText = Label("RateNoText", no.transform);
+			foreach (ButtonStars star in silver) star.StarsGold = gold;
+			d.RateText = Label("RateText", Click<ButtonGP>("Rate", d.CanvasStar.transform, gp => gp.Click).transform);
+			ButtonStarNo starNo = Click<ButtonStarNo>("No", d.CanvasStar.transform, no => no.StartingOpenCanvasForStar);
+			d.RateNoText = Label("RateNoText", starNo.transform);
 
 			d.CanvasMail = Ui("CanvasMail", canvas, false);
 			d.MailAnimator = d.CanvasMail.With<Animator>();
@@ -197,8 +198,7 @@ namespace OneLevelExample
 			GameObject blackFon = Ui("BlackFon", main.transform);
 			blackFon.AddComponent<Image>();
 			CanvasMenuLevelsActive toLevels = menu.With<CanvasMenuLevelsActive>();
-			ButtonPlay play = Click("Play", menu.transform).gameObject.With<ButtonPlay>();
-			play.GetComponent<Button>().onClick.AddListener(play.Play);
+			ButtonPlay play = Click<ButtonPlay>("Play", menu.transform, p => p.Play);
 			Click("Levels", menu.transform, toLevels.MenuToLevels);
 			Click("Key", menu.transform, play.ClickKey);
 
@@ -211,10 +211,7 @@ namespace OneLevelExample
 			pages.LevelPanel = panel;
 			pages.Points = Enumerable.Range(1, 4).Select(i => Ui("Point_" + i, levels.transform).At(-1920 * (i - 1), 0).transform).ToArray();
 			for (int i = 1; i <= LevelSettings.maxLevel; i++)
-			{
-				ButtonPlay level = Click(i.ToString(), panel.transform).gameObject.At(1920 * ((i - 1) / 12) + 150 * ((i - 1) % 12), 0).With<ButtonPlay>();
-				level.GetComponent<Button>().onClick.AddListener(level.ClickLevel);
-			}
+				Click<ButtonPlay>(i.ToString(), panel.transform, level => level.ClickLevel).gameObject.At(1920 * ((i - 1) / 12) + 150 * ((i - 1) % 12), 0);
 			Text soon = Label("SoonText", panel.transform);
 			Click("ButtonLeft", levels.transform, pages.ClickLeft);
 			pages.ButtonRight = Click("ButtonRight", levels.transform, pages.ClickRight);
@@ -235,12 +232,8 @@ namespace OneLevelExample
 			GameObject banner = Ui("MyBanner", main.transform, false);
 			Ui("Fon", banner.transform).AddComponent<Image>();
 			GameObject activate = Make("BannerActivate");
-			ClickBanner click = Click("BannerImage", banner.transform).gameObject.With<ClickBanner>();
-			click.GetComponent<Button>().onClick.AddListener(click.Click);
-			click.BannerActivate = activate;
-			CloseBanner close = Click("Close", Ui("CloseFrame", banner.transform).transform).gameObject.With<CloseBanner>();
-			close.GetComponent<Button>().onClick.AddListener(close.Close);
-			close.BannerActivate = activate;
+			Click<ClickBanner>("BannerImage", banner.transform, c => c.Click).BannerActivate = activate;
+			Click<CloseBanner>("Close", Ui("CloseFrame", banner.transform).transform, c => c.Close).BannerActivate = activate;
 			activate.With<QueryBanner>().MyBanner = banner;
 
 			LangSystem lang = Make("LangSystem").With<LangSystem>();

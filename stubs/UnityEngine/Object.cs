@@ -30,6 +30,7 @@ namespace UnityEngine
 		}
 		public static T FindObjectOfType<T>() where T : Component =>
 			Engine.Live.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
+		internal Object Copy() => (Object)MemberwiseClone();
 		public override string ToString() => name;
 	}
 

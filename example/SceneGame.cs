@@ -52,7 +52,7 @@ namespace OneLevelExample
 			Make("PlayerLight", player.transform, false);
 			ls.Player_Copy = Engine.Prefab(Sprite("Player_Copy"));
 			GameObject scratch = Make("Scratch");
-			for (int i = 0; i < 6; i++) Sprite("Cube", scratch.transform, collider: true).At(-2 + i, -1);
+			for (int i = 0; i < 6; i++) Sprite("Cube", scratch.transform, collider: true).At(-2 + i, -1).With<ScratchCube>();
 			ls.Scratch = Engine.Prefab(scratch);
 
 			// the door: its leaf shrinks as it opens

@@ -69,6 +69,11 @@ namespace OneLevelTests
 			Play fifteen = new Play().Level(15).Do("touch Player KeyDeath_1/Key", "wait 0.05");
 			Assert.Contains("shown Player_Copy(Clone)", fifteen.Said);
 			Assert.True(Play.Active("KeyDeath_1/Key"));
+
+			Play scratch = new Play().Level(37).Do("tap Cube", "tap Cube");
+			Assert.Equal(4, Play.Find("Scratch(Clone)").transform.childCount);
+			scratch.Do("touch Player Spine", "wait 0.1");
+			Assert.Equal(6, Play.Find("Scratch(Clone)").transform.childCount);
 		}
 
 		[Fact]
@@ -101,12 +106,12 @@ namespace OneLevelTests
 		[Fact]
 		public void DoorsThatOpenTheirOwnWay()
 		{
-			Play taps = new Play().Level(40).Do("touch Player Key", "tap DoorLeaf", "tap DoorLeaf");
+			Play taps = new Play().Menu(40).Do("click Play", "tap DoorLeaf", "tap DoorLeaf");
 			Assert.DoesNotContain("Door plays DoorOpen", taps.Said);
 			taps.Do("tap DoorLeaf");
 			Assert.Contains("Door plays DoorOpen", taps.Said);
 
-			Play push = new Play().Level(29).Do("touch Player Key", "push Player DoorLeaf 2.5");
+			Play push = new Play().Menu(29).Do("click Play", "push Player DoorLeaf 2.5");
 			Assert.DoesNotContain("Door plays DoorOpen", push.Said);
 			push.Do("push Player DoorLeaf 0.6");
 			Assert.Contains("Door plays DoorOpen", push.Said);

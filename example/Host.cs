@@ -195,7 +195,7 @@ namespace OneLevelExample
 			if (o.GetComponent<Animation>() is Animation animation) state += " clip " + animation.clip;
 			if (o.GetComponent<Text>() is Text text) state += " text \"" + text.text + "\" font " + text.font;
 			if (o.GetComponent<TextMesh>() is TextMesh mesh) state += " text \"" + mesh.text + "\" font " + mesh.font;
-			if (o.GetComponent<Image>() is Image image) state += " image " + (image.enabled ? "on" : "off") + (image.sprite != null ? " " + image.sprite : "") + (image.material.mainTexture is Texture picture ? " picture " + picture.width + "x" + picture.height : "");
+			if (o.GetComponent<Image>() is Image image) state += " image " + (image.enabled ? "on" : "off") + (image.sprite?.texture is Texture picture ? " picture " + picture.width + "x" + picture.height : image.sprite != null ? " " + image.sprite : "");
 			if (o.GetComponent<AudioSource>() is AudioSource audio) state += " audio " + (audio.enabled ? "on" : "off") + (audio.isPlaying ? " playing" : "");
 			print(state + (o.transform.childCount > 0 ? " children " + string.Join(", ", o.transform.Cast<Transform>().Select(c => c.gameObject.name)) : ""));
 		}

@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -24,6 +26,19 @@ namespace OneLevelTests
 			Assert.False(PlayerPrefs.HasKey("GDPR_KEY"));
 			Assert.False(PlayerPrefs.HasKey("MyBanner"));
 			Assert.Contains("shown CanvasMAIN/CanvasGDPR", play.Output);
+
+			// slow services hold up no frame, and consent is still asked once they answer
+			Play slow = new Play(ipApi: "DE");
+			Services.CountryDelayMs = 1000;
+			TimeSpan longest = TimeSpan.Zero;
+			for (int i = 0; i < 200 && !Play.Active("CanvasGDPR"); i++)
+			{
+				Stopwatch frame = Stopwatch.StartNew();
+				slow.Do("wait 0.05");
+				if (frame.Elapsed > longest) longest = frame.Elapsed;
+			}
+			Assert.True(Play.Active("CanvasGDPR"));
+			Assert.True(longest < TimeSpan.FromMilliseconds(500), "a frame took " + longest);
 		}
 
 		[Fact]
@@ -31,6 +46,9 @@ namespace OneLevelTests
 		{
 			new Play(ipApi: null, geoPlugin: "US").Menu();
 			Assert.Equal(1, PlayerPrefs.GetInt("GDPR_KEY"));
+
+			new Play(ipApi: "").Menu();
+			Assert.False(PlayerPrefs.HasKey("GDPR_KEY"));
 
 			Play silent = new Play().Menu();
 			Assert.Equal("scene menu", silent.Scene);
@@ -43,7 +61,7 @@ namespace OneLevelTests
 		public void SwitchedOnBannerShowsItsPictureAndItsClickOpensThePage()
 		{
 			Play play = new Play(ipApi: "US", banner: "Вкл").Menu();
-			Texture picture = Play.Find("MyBanner").transform.GetChild(1).GetComponent<Image>().material.mainTexture;
+			Texture picture = Play.Find("MyBanner").transform.GetChild(1).GetComponent<Image>().sprite.texture;
 			Assert.Equal((320, 50), (picture.width, picture.height));
 			Assert.Equal(0, PlayerPrefs.GetInt("MyBanner"));
 

@@ -86,7 +86,11 @@ namespace OneLevelTests
 			Assert.Equal(0f, Play.Find("Player").GetComponent<Rigidbody2D>().velocity.y);
 
 			new Play().Level(11).Do("down Button_RightRun", "up Button_RightRun", "wait 0.1");
-			Assert.True(Play.Find("Player").GetComponent<Rigidbody2D>().velocity.x > 0);
+			Rigidbody2D runner = Play.Find("Player").GetComponent<Rigidbody2D>();
+			float speed = runner.velocity.x;
+			Assert.True(speed > 0);
+			Engine.Frame(0.02f);
+			Assert.Equal(speed, runner.velocity.x);
 
 			new Play().Level(33).Do("down Button_Gravity");
 			Assert.Equal(-1f, Play.Find("Player").GetComponent<Rigidbody2D>().gravityScale);

@@ -34,7 +34,10 @@ namespace OneLevelTests
 		{
 			if (level > 0) PlayerPrefs.SetInt("level", level);
 			if (language != null) PlayerPrefs.SetString("Language", language);
-			return Do("wait 3.5");
+			Do("wait 3");
+			// the country services answer in real time: the intro and then the menu wait for them
+			for (int i = 0; i < 200 && (Engine.Waiting || Scene != "scene menu"); i++) Do("wait 0.05");
+			return Do("wait 0.5");
 		}
 
 		/// <summary>Play at a saved level.</summary>

@@ -66,7 +66,6 @@ namespace UnityEngine
 
 	public class Material : Object
 	{
-		public Texture mainTexture;
 		public Material(string name = "Material") { this.name = name; }
 	}
 
@@ -77,7 +76,9 @@ namespace UnityEngine
 
 	public class Sprite : Object
 	{
+		public Texture2D texture { get; private set; }
 		public Sprite(string name) { this.name = name; }
+		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite(texture.name) { texture = texture };
 	}
 
 	public class Renderer : Component

@@ -14,7 +14,9 @@ namespace UnityEngine
 		{
 			try
 			{
-				bytes = client.GetByteArrayAsync(url).GetAwaiter().GetResult();
+				// sent synchronously, so that the answer needs no thread of the pool
+				using HttpResponseMessage answer = client.Send(new HttpRequestMessage(HttpMethod.Get, url)).EnsureSuccessStatusCode();
+				bytes = answer.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult();
 			}
 			catch (Exception e) when (e is HttpRequestException || e is System.Threading.Tasks.TaskCanceledException || e is InvalidOperationException)
 			{

@@ -157,6 +157,13 @@ namespace UnityEngine
 
 	public class WaitForEndOfFrame : YieldInstruction { }
 
+	/// <summary>Waits until the predicate holds; a frame spent waiting passes in real time (see Engine.Frame).</summary>
+	public class WaitUntil : YieldInstruction
+	{
+		internal readonly Func<bool> predicate;
+		public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
+	}
+
 	public class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour owner;
@@ -182,6 +189,7 @@ namespace UnityEngine
 			if (steppedFrame == Engine.frame || waitingFor is WaitForEndOfFrame) return false;
 			if (waitingFor is WaitForSeconds) return Time.time >= resumeAt;
 			if (waitingFor is Coroutine other) return other.done;
+			if (waitingFor is WaitUntil until) return until.predicate();
 			return true;
 		}
 	}

@@ -8,6 +8,7 @@ namespace UnityEngine
 		public static float time { get; internal set; }
 		public static float deltaTime { get; internal set; }
 		public static float timeScale = 1f;
+		public static float fixedDeltaTime = 0.02f;
 	}
 
 	/// <summary>The player's fingers and the phone's sensors: the host sets them.</summary>
@@ -16,6 +17,7 @@ namespace UnityEngine
 		public static Vector3 acceleration { get; set; }
 		public static Vector3 mousePosition { get; set; }
 		public static bool GetKey(string name) => Engine.KeysHeld.Contains(name);
+		public static bool GetKeyDown(string name) => GetKey(name) && !Engine.keysBefore.Contains(name);
 	}
 
 	public static class Screen

@@ -33,9 +33,7 @@ namespace UnityEngine.UI
 
 	public class Image : Graphic
 	{
-		Material ownMaterial;
 		public Sprite sprite;
-		public Material material { get => ownMaterial ??= new Material(); set => ownMaterial = value; }
 	}
 
 	public class Button : Behaviour

@@ -43,7 +43,7 @@ public class ButtonPause : MonoBehaviour
 	private void Update()
 	{
 		//ПК - выход
-		if (Input.GetKey("escape") && !LevelSettings.starCanvasFlag && !CanvasHelper.activeSelf && !CanvasStar.activeSelf && !CanvasMail.activeSelf && !CanvasAnswer.activeSelf && !CanvasGDPR.activeSelf)
+		if (Input.GetKeyDown("escape") && !Pause.activeSelf && !LevelSettings.starCanvasFlag && !CanvasHelper.activeSelf && !CanvasStar.activeSelf && !CanvasMail.activeSelf && !CanvasAnswer.activeSelf && !CanvasGDPR.activeSelf)
 		{
 			EnablePauseMenu();
 		}

@@ -50,11 +50,12 @@ public class ButtonsShare : MonoBehaviour
 
 		try
 		{
-			Texture2D screenShot = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, true);
+			Texture2D screenShot = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
 			screenShot.ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0);
 			screenShot.Apply();
 
 			byte[] dataToSave = screenShot.EncodeToPNG();
+			Destroy(screenShot);
 			string destination = Path.Combine(Application.persistentDataPath, System.DateTime.Now.ToString("yyyy-MM-dd-HHmmss") + ".png");
 			File.WriteAllBytes(destination, dataToSave);
 
@@ -70,7 +71,7 @@ public class ButtonsShare : MonoBehaviour
 				intentObject.Call<AndroidJavaObject>("setType", "text/plain");
 				intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), string.Empty + message);
 				intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), "SUBJECT");
-				intentObject.Call<AndroidJavaObject>("setType", "image/jpeg");
+				intentObject.Call<AndroidJavaObject>("setType", "image/png");
 				AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 				AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
 				currentActivity.Call("startActivity", intentObject);

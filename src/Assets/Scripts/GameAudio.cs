@@ -27,6 +27,7 @@ public class GameAudio : MonoBehaviour
 		else
 		{
 			Destroy(gameObject);
+			return;
 		}
 
 		if (PlayerPrefs.GetString("Music") == "Off")

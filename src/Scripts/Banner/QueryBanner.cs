@@ -55,7 +55,8 @@ public class QueryBanner : MonoBehaviour
 
         if (imgFlag)
         {
-            MyBanner.transform.GetChild(1).GetComponent<Image>().material.mainTexture = wwwImage.texture;
+            Texture2D picture = wwwImage.texture;
+            MyBanner.transform.GetChild(1).GetComponent<Image>().sprite = Sprite.Create(picture, new Rect(0, 0, picture.width, picture.height), new Vector2(0.5f, 0.5f));
         }
 
 

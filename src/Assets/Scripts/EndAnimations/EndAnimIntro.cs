@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Net; //для WebClient
+using System.Threading.Tasks; //запрос в фоне, чтобы игра не замирала
 using System.Text.RegularExpressions; //подключаем регулярные выражения, чтобы выборать из полученного текста подстроку
 
 public class EndAnimIntro : MonoBehaviour
@@ -33,6 +34,9 @@ public class EndAnimIntro : MonoBehaviour
         string otvet_1 = string.Empty; //тут у нас будет полная строка, из которой надо взять только код страны
         string otvet_2 = string.Empty; //тут у нас будет полная строка, из которой надо взять только код страны
         yield return null;
+        //Запрашиваем страну в фоне, пока игра идёт
+        Task query = Task.Run(() =>
+        {
         //Запрашиваем страну у первого сервиса
         try
         {
@@ -41,7 +45,7 @@ public class EndAnimIntro : MonoBehaviour
                 string kuk = client.DownloadString(url_1);
                 otvet_1 = kuk;
             }
-            country = Regex.Match(otvet_1, "(?<=\"countryCode\":\")(.*)(?=\",\"isp\":)").ToString(); //выполним регулярное выражение, чтобы из строки взять код страны
+            country = Regex.Match(otvet_1, "(?<=\"countryCode\":\")([^\"]*)(?=\")").ToString(); //выполним регулярное выражение, чтобы из строки взять код страны
         }
 
         //Если первый сервис недоступен - берем страну со второго веб-клиента
@@ -63,9 +67,11 @@ public class EndAnimIntro : MonoBehaviour
                 country = "error";
             }
         }
+        });
+        yield return new WaitUntil(() => query.IsCompleted);
 
-        //Если возникли ошибки при получении страны - ничего не меняем
-        if (country == "error")
+        //Если возникли ошибки при получении страны или в ответе её нет - ничего не меняем
+        if (country == "error" || country == string.Empty)
         {
         }
         //Если Узнали страну

@@ -24,7 +24,7 @@ public class PlayerController : MonoBehaviour
 	//движение и удержание падения
 	void Update()
 	{
-		Rigidbody.velocity = new Vector2(move * speedRun * Time.deltaTime, Rigidbody.velocity.y);
+		Rigidbody.velocity = new Vector2(move * speedRun * Time.fixedDeltaTime, Rigidbody.velocity.y);
 		if (velocityY != 0 && Rigidbody.velocity.y < velocityY)
 		{
 			Rigidbody.velocity = new Vector2(Rigidbody.velocity.x, velocityY);

@@ -1,6 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
+using System.Collections;
 using System.Net; //для WebClient
+using System.Threading.Tasks; //запрос в фоне, чтобы игра не замирала
 using System.Text.RegularExpressions; //подключаем регулярные выражения, чтобы выборать из полученного текста подстроку
 
 public class QueryNet : MonoBehaviour
@@ -14,11 +16,11 @@ public class QueryNet : MonoBehaviour
 		if (PlayerPrefs.GetInt("GDPR_KEY") == 0)
 		{
 			CanvasGDPRStatic = CanvasGDPR;
-			QueryPing();
+			StartCoroutine(QueryPing());
 		}
 	}
 
-	static void QueryPing()
+	static IEnumerator QueryPing()
 	{
 
 		string country = string.Empty; //наша итоговая страна
@@ -27,6 +29,9 @@ public class QueryNet : MonoBehaviour
 		string otvet_1 = string.Empty; //тут у нас будет полная строка, из которой надо взять только код страны
 		string otvet_2 = string.Empty; //тут у нас будет полная строка, из которой надо взять только код страны
 
+		//Запрашиваем страну в фоне, пока игра идёт
+		Task query = Task.Run(() =>
+		{
 		//Запрашиваем страну у первого сервиса
 		try
 		{
@@ -36,7 +41,7 @@ public class QueryNet : MonoBehaviour
 				otvet_1 = kuk1;
 			}
 			//получилась полная строка, где есть и код страны, и весь остальной ответ сервера.
-			country = Regex.Match(otvet_1, "(?<=\"countryCode\":\")(.*)(?=\",\"isp\":)").ToString(); //выполним регулярное выражение, чтобы из строки взять код страны
+			country = Regex.Match(otvet_1, "(?<=\"countryCode\":\")([^\"]*)(?=\")").ToString(); //выполним регулярное выражение, чтобы из строки взять код страны
 		}
 
 		//Если первый сервис недоступен - берем страну со второго веб-клиента
@@ -58,9 +63,11 @@ public class QueryNet : MonoBehaviour
 				country = "error";
 			}
 		}
+		});
+		yield return new WaitUntil(() => query.IsCompleted);
 
-		//Если возникли ошибки при получении страны - ничего не делаем
-		if (country == "error")
+		//Если возникли ошибки при получении страны или в ответе её нет - ничего не делаем
+		if (country == "error" || country == string.Empty)
 		{
 		}
 

@@ -66,7 +66,7 @@ namespace UnityEngine
 
 	public class Material : Object
 	{
-		public Material(string name = "Material") { this.name = name; }
+		public Material(string name) { this.name = name; }
 	}
 
 	public class Font : Object

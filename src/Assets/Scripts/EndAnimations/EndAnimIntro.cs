@@ -42,8 +42,7 @@ public class EndAnimIntro : MonoBehaviour
         {
             using (var client = new WebClient()) //описываем клиента              
             {
-                string kuk = client.DownloadString(url_1);
-                otvet_1 = kuk;
+                otvet_1 = client.DownloadString(url_1);
             }
             country = Regex.Match(otvet_1, "(?<=\"countryCode\":\")([^\"]*)(?=\")").ToString(); //выполним регулярное выражение, чтобы из строки взять код страны
         }
@@ -55,8 +54,7 @@ public class EndAnimIntro : MonoBehaviour
             {
                 using (var client = new WebClient()) //описываем клиента              
                 {
-                    string kuk = client.DownloadString(url_2);
-                    otvet_2 = kuk;
+                    otvet_2 = client.DownloadString(url_2);
                 }
                 country = Regex.Match(otvet_2, "(?<=<geoplugin_countryCode>)(.*)(?=</geoplugin_countryCode>)").ToString();
             }

@@ -37,8 +37,7 @@ public class QueryNet : MonoBehaviour
 		{
 			using (var client = new WebClient()) //описываем клиента              
 			{
-				string kuk1 = client.DownloadString(url_1);
-				otvet_1 = kuk1;
+				otvet_1 = client.DownloadString(url_1);
 			}
 			//получилась полная строка, где есть и код страны, и весь остальной ответ сервера.
 			country = Regex.Match(otvet_1, "(?<=\"countryCode\":\")([^\"]*)(?=\")").ToString(); //выполним регулярное выражение, чтобы из строки взять код страны
@@ -51,8 +50,7 @@ public class QueryNet : MonoBehaviour
 			{
 				using (var client = new WebClient()) //описываем клиента              
 				{
-					string kuk2 = client.DownloadString(url_2);
-					otvet_2 = kuk2;
+					otvet_2 = client.DownloadString(url_2);
 				}
 				country = Regex.Match(otvet_2, "(?<=<geoplugin_countryCode>)(.*)(?=</geoplugin_countryCode>)").ToString();
 			}

@@ -14,7 +14,6 @@ public class QueryBanner : MonoBehaviour
     public static string URLGoogle;
     private string URLImage;
     private string proverkaSite;
-    string urlImage;
     WWW www;
     WWW wwwImage;
 
@@ -48,8 +47,7 @@ public class QueryBanner : MonoBehaviour
 
     private IEnumerator Click()
     {
-        urlImage = URLImage;
-        wwwImage = new WWW(urlImage);
+        wwwImage = new WWW(URLImage);
 
         yield return wwwImage;
 

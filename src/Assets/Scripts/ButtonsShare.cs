@@ -69,7 +69,7 @@ public class ButtonsShare : MonoBehaviour
 				AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse", "file://" + destination);
 				intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"), uriObject);
 				intentObject.Call<AndroidJavaObject>("setType", "text/plain");
-				intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), string.Empty + message);
+				intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), message);
 				intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), "SUBJECT");
 				intentObject.Call<AndroidJavaObject>("setType", "image/png");
 				AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");

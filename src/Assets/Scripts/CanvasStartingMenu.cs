@@ -8,6 +8,6 @@ public class CanvasStartingMenu : MonoBehaviour
 	// Use this for initialization
 	void Start ()
     {
-        gameObject.GetComponent<RectTransform>().sizeDelta  = new Vector2(CanvasMain.sizeDelta.x, CanvasMain.sizeDelta.y);
+        gameObject.GetComponent<RectTransform>().sizeDelta = CanvasMain.sizeDelta;
     }
 }

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace OneLevelTests
 {
-	// Jobs 7 to 11: pause, music, hint, share, rating and feedback mail, in a level.
+	// Pause, music, hint, share, rating and feedback mail, in a level.
 	public class InGameTests
 	{
 		[Fact]

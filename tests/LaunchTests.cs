@@ -7,7 +7,7 @@ using Xunit;
 
 namespace OneLevelTests
 {
-	// Jobs 1, 4 and 5: the intro's country check, GDPR consent and the house banner.
+	// The intro's country check, GDPR consent and the house banner.
 	public class LaunchTests
 	{
 		[Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace OneLevelTests
 {
-	// Job 6: playing a level, and the rules it rests on.
+	// Playing a level, and the rules it rests on.
 	public class LevelTests
 	{
 		[Fact]

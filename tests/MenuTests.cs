@@ -4,7 +4,7 @@ using Xunit;
 
 namespace OneLevelTests
 {
-	// Jobs 2, 3 and 12: the menu's language, the level list and Play, quitting.
+	// The menu's language, the level list and Play, quitting.
 	public class MenuTests
 	{
 		[Fact]
